@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class ItemBuyButton : MonoBehaviour {
+	public string data;
+	public string notification;
+	public void OnClick(){
+		NotificationCenter.DefaultCenter.PostNotification(this,notification);
+	}
+}
