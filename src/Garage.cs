@@ -152,10 +152,10 @@ public class Garage : SDKComponent {
 		upDateNeedMoney.text=string.Empty+cars[nowCar].upDateMoney;
 		fullDateNeedMoney.text="$0.99";
 		if(cars[nowCar].nowLevel>=5){
-			UITween.SetTweenHide("UpgradeButtonMask");
+			UITween.SetTweenTarget("UpgradeButtonMask");
 		}
 		else{
-			UITween.SetTweenTarget("UpgradeButtonMask");
+			UITween.SetTweenHide("UpgradeButtonMask");
 		}
 		//属性问题解决
 		float speedNow=cars[nowCar].speed+(float)cars[nowCar].nowLevel*cars[nowCar].speedAdd;
