@@ -70,7 +70,7 @@ public class GarageScene {
 		GDECarData car=garage.GetNowCar();
 		string text=$"{car.Key} {(car.isunlcok?"unlocked":"locked")} level {car.nowLevel} cash {Main.Sington().GetUserData().money} price {garage.carNeedMoney.text} real {garage.realText.text} upgrade {garage.upDateNeedMoney.text}"
 			+$" speed {garage.speedLevel.value:0.00}/{garage.speedMaxLevel.value:0.00} handling {garage.handlLevel.value:0.00}/{garage.handlMaxLevel.value:0.00} bar {garage.levelImage.fillAmount:0.0}"
-			+$" paint {car.nowpaint} wheel {car.nowwheel} items {string.Join(",",Items().Select(button=>button.data))} | {string.Join(" ",shown.Where(gameObject=>gameObject.activeSelf).Select(gameObject=>gameObject.name))}";
+			+$" paint {car.nowpaint} wheel {car.nowwheel} board {car.nowborad} items {string.Join(",",Items().Select(button=>button.data))} | {string.Join(" ",shown.Where(gameObject=>gameObject.activeSelf).Select(gameObject=>gameObject.name))}";
 		if(dialog.gameObject.activeSelf){
 			text+=" | dialog: "+dialog.info.text.Replace("\n"," ")+(dialog.noButton.activeSelf?" [yes/no]":" [yes]");
 		}

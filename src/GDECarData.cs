@@ -19,5 +19,6 @@ namespace GameDataEditor {
 		public List<string> borad_list;
 		public string nowpaint;
 		public string nowwheel;
+		public string nowborad;
 	}
 }

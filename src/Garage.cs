@@ -97,6 +97,7 @@ public class Garage : SDKComponent {
 		MasterAudio.PlaySound("WheelUpdate");
 	}
 	private void ChangeBoard(NotificationCenter.Notification note){
+		GetNowCar().nowborad=((ItemBuyButton)(note.sender)).data;
 		NotificationCenter.DefaultCenter.PostNotification(this,"FreashPartyBusSurface");
 		MasterAudio.PlaySound("WheelUpdate");
 	}

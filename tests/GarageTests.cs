@@ -81,8 +81,8 @@ public class GarageTests {
 	}
 
 	[Fact]
-	public void ItemsSetPaintAndWheels(){
-		Assert.Matches("Sound Paint\\s+Sound WheelUpdate\\s+Sound WheelUpdate\\s+.* paint red wheel chrome ",Type(Open(),"red","chrome","school"));
+	public void ItemsSetPaintWheelsAndBoard(){
+		Assert.Matches("Sound Paint\\s+Sound WheelUpdate\\s+Sound WheelUpdate\\s+.* paint red wheel chrome board school ",Type(Open(),"red","chrome","school"));
 	}
 
 	[Fact]
