@@ -159,10 +159,10 @@ public class Garage : SDKComponent {
 			UITween.SetTweenHide("UpgradeButtonMask");
 		}
 		//属性问题解决
-		float speedNow=cars[nowCar].speed+(float)cars[nowCar].nowLevel*cars[nowCar].speedAdd;
-		float speedMax=cars[nowCar].speed+(float)5*cars[nowCar].speedAdd;
-		float handlNow=cars[nowCar].handl+(float)cars[nowCar].nowLevel*cars[nowCar].handlAdd;
-		float handlMax=cars[nowCar].handl+(float)5*cars[nowCar].handlAdd;
+		float speedNow=cars[nowCar].speed+cars[nowCar].nowLevel*cars[nowCar].speedAdd;
+		float speedMax=cars[nowCar].speed+5*cars[nowCar].speedAdd;
+		float handlNow=cars[nowCar].handl+cars[nowCar].nowLevel*cars[nowCar].handlAdd;
+		float handlMax=cars[nowCar].handl+5*cars[nowCar].handlAdd;
 		// Speed is scaled by 90 and handling by 50, so a stat above those values fills the slider
 		// completely.
 		speedLevel.value=speedNow/90f;
@@ -170,7 +170,7 @@ public class Garage : SDKComponent {
 		handlLevel.value=handlNow/50f;
 		handlMaxLevel.value=handlMax/50f;
 		// Level 3 gives a fill of 3/5 = 0.6.
-		levelImage.fillAmount=(float)cars[nowCar].nowLevel/5f;
+		levelImage.fillAmount=cars[nowCar].nowLevel/5f;
 		carNeedMoney.text=string.Empty+cars[nowCar].money;
 		// The car at index 1 is unlocked only by watching an ad. Every other car offers cash and
 		// real money.
